@@ -21,3 +21,18 @@ public static class ROArray {
         return new ROArray<b>(result);
     }
 }
+
+/// <summary>
+/// Read-only view of an array; the default value has no backing array.
+/// </summary>
+public readonly struct ROArray<T> {
+    internal readonly T[] ba;
+
+    public ROArray(T[] array) {
+        ba = array;
+    }
+
+    public T this[int index] => ba[index];
+
+    public int Length => ba.Length;
+}
