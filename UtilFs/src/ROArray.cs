@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 namespace UtilFs;
 
